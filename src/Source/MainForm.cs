@@ -7,12 +7,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
 using LibUsbDotNet.DeviceNotify;
-using DevExpress.XtraSplashScreen;
 using DevExpress.XtraLayout;
 using System.IO;
 using DevExpress.Utils.Behaviors;
 using DevExpress.Utils.Behaviors.Common;
-using DevExpress.XtraEditors.Registrator;
 using LibUsbDotNet;
 using System.Diagnostics;
 using System.Linq;
@@ -37,7 +35,7 @@ namespace AvrFirmwareUploader
     {
       InitializeComponent();
 
-      var persistenceFileInfo = new FileInfo(Program.PersistenceDirectoryPath + "\\MainForm.xml");
+      var persistenceFileInfo = new FileInfo(Path.Combine(Program.PersistenceDirectoryPath, "MainForm.xml"));
       Directory.CreateDirectory(persistenceFileInfo.DirectoryName);
       if (!persistenceFileInfo.Exists)
       {
@@ -268,9 +266,9 @@ namespace AvrFirmwareUploader
     {
       string filePath = null;
 
-      var avrdudePath = Program.ApplicationPath + "\\programmers\\" + "avrdude.exe";
-      var esptoolPath = Program.ApplicationPath + "\\programmers\\" + "esptool.exe";
-      var esptool32Path = Program.ApplicationPath + "\\programmers\\" + "esptool32.exe";
+      var avrdudePath = Path.Combine(Program.ApplicationPath, "programmers", "avrdude.exe");
+      var esptoolPath = Path.Combine(Program.ApplicationPath, "programmers", "esptool.exe");
+      var esptool32Path = Path.Combine(Program.ApplicationPath, "programmers", "esptool32.exe");
 
       switch (selectedBoard.Tool)
       {
@@ -300,7 +298,7 @@ namespace AvrFirmwareUploader
             args = "-v " + "-p " + selectedBoard.Mcu + " -P " 
               + port + " -b " + selectedBoard.Baudrate + " -c " 
               + selectedBoard.Programmer + " -D " + "-Uflash:w:\"" 
-              + fileName + ":i";
+              + fileName + ":i\"";
             break;
           case "esptool":
             args = "-vv " + "-cd " + selectedBoard.Mcu + " -cp \"" 

@@ -163,7 +163,7 @@ namespace AvrFirmwareUploader
 			ProgramConfiguration = newProgramConfiguration;
 
 			XmlSerializer serializer = new XmlSerializer(typeof(List<Board>), new XmlRootAttribute("Boards"));
-			using (FileStream fileStream = File.OpenRead(ApplicationPath + "\\boards.xml"))
+			using (FileStream fileStream = File.OpenRead(Path.Combine(ApplicationPath, "boards.xml")))
 			{
 				ProgramConfiguration.Boards = (List<Board>)serializer.Deserialize(fileStream);
 			}
@@ -190,10 +190,10 @@ namespace AvrFirmwareUploader
 
 		public static string ApplicationPath = AppDomain.CurrentDomain.BaseDirectory;
 
-		public static string LocalAppDataPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\AVR Firmware Uploader";
+		public static string LocalAppDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "AVR Firmware Uploader");
 		public static ProgramConfiguration ProgramConfiguration = new ProgramConfiguration();
-		public static string ProgramConfigurationFile = LocalAppDataPath + "\\Program.config";
-		public static string PersistenceDirectoryPath = LocalAppDataPath + "\\Persistence";
+		public static string ProgramConfigurationFile = Path.Combine(LocalAppDataPath, "Program.config");
+		public static string PersistenceDirectoryPath = Path.Combine(LocalAppDataPath, "Persistence");
 		public static SerialConfiguration SerialConfiguration = new SerialConfiguration();
 	}
 }
