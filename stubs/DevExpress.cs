@@ -112,7 +112,11 @@ namespace DevExpress.Utils
 	/// <summary>Shows a control's SuperTip on hover, unless a GetActiveObjectInfo handler takes its Info away.</summary>
 	public class ToolTipController : ToolTip
 	{
-		public static ToolTipController DefaultController { get; } = new ToolTipController();
+		[ThreadStatic]
+		private static ToolTipController defaultController;
+
+		/// <summary>The UI thread's own controller, as its tip window belongs to that thread.</summary>
+		public static ToolTipController DefaultController => defaultController ?? (defaultController = new ToolTipController());
 
 		public bool AllowHtmlText { get; set; }
 		public bool KeepWhileHovered { get; set; }
