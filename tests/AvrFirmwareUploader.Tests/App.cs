@@ -111,6 +111,14 @@ namespace AvrFirmwareUploader.Tests
       return condition();
     }
 
+    /// <summary>Makes a serial port under /dev: a node of the serial driver's first port, which opens here.</summary>
+    public static void MakePort(string path)
+    {
+      var mknod = System.Diagnostics.Process.Start("mknod", path + " c 4 64");
+      mknod.WaitForExit();
+      Assert.Equal(0, mknod.ExitCode);
+    }
+
     public static ProgramConfiguration ReadConfiguration()
     {
       return Program.DeserializeDataFromFile<ProgramConfiguration>(Program.ProgramConfigurationFile, false);
