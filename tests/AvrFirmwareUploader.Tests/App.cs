@@ -94,6 +94,22 @@ namespace AvrFirmwareUploader.Tests
       }
     }
 
+    /// <summary>Runs the action on the next form other than MainForm that is shown, such as a modal dialog.</summary>
+    public static void OnNextDialog(Action<Form> action)
+    {
+      var timer = new System.Windows.Forms.Timer { Interval = 100 };
+      timer.Tick += (sender, e) =>
+      {
+        var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(x => !(x is MainForm) && x.Visible);
+        if (dialog != null)
+        {
+          timer.Dispose();
+          action(dialog);
+        }
+      };
+      timer.Start();
+    }
+
     public static T Find<T>(Form form, string name) where T : Control
     {
       return (T)form.Controls.Find(name, true).Single();
