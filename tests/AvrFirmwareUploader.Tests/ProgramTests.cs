@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -10,7 +11,7 @@ using Xunit;
 
 namespace AvrFirmwareUploader.Tests
 {
-  public class StartTests
+  public class ProgramTests
   {
     [Fact]
     public void FirstStartCreatesConfigurationFromBoardsXmlAndOpensMainForm()
@@ -39,6 +40,26 @@ namespace AvrFirmwareUploader.Tests
       Assert.Equal(ProgramConfiguration.GetCurrentFileVersion(), configuration.FileVersion);
       Assert.False(configuration.ShowHelp);
       Assert.Equal(4, configuration.Boards.Count);
+    }
+
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void ConfigurationWithBoardsRoundTripsThroughItsFilePlainOrEncrypted(bool useEncryption)
+    {
+      string path = Path.GetTempFileName();
+      var board = new Board { Name = "ESP32", Tool = "esptool32", Mcu = "esp32", Baudrate = 921600 };
+      var configuration = new ProgramConfiguration { ShowHelp = false, SelectedBoard = "ESP32", Boards = { board } };
+
+      Program.SerializeDataToFile(configuration, path, useEncryption);
+      ProgramConfiguration read = Program.DeserializeDataFromFile<ProgramConfiguration>(path, useEncryption);
+      string text = Encoding.Unicode.GetString(File.ReadAllBytes(path));
+      File.Delete(path);
+
+      Assert.Equal(!useEncryption, text.Contains("<SelectedBoard>ESP32</SelectedBoard>"));
+      Assert.False(read.ShowHelp);
+      Assert.Equal("ESP32", read.SelectedBoard);
+      Assert.Equal(new[] { "ESP32 esptool32 esp32 921600" }, read.Boards.Select(x => $"{x.Name} {x.Tool} {x.Mcu} {x.Baudrate}"));
     }
 
     [Fact]
