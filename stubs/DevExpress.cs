@@ -141,11 +141,13 @@ namespace DevExpress.Utils
 
 	public class DefaultToolTipController
 	{
+		private readonly Dictionary<Control, DefaultBoolean> allowHtmlText = new Dictionary<Control, DefaultBoolean>();
+
 		public ToolTipController DefaultController => ToolTipController.DefaultController;
 
 		public void SetAllowHtmlText(Control control, DefaultBoolean allowHtmlText)
 		{
-			this.DefaultController.AllowHtmlText = allowHtmlText == DefaultBoolean.True || this.DefaultController.AllowHtmlText;
+			this.allowHtmlText[control] = allowHtmlText;
 		}
 	}
 }
@@ -246,9 +248,9 @@ namespace DevExpress.Skins
 	{
 		public static SkinManager Default { get; } = new SkinManager();
 
-		public static bool FormSkinsEnabled { get; private set; }
+		internal static bool FormSkinsEnabled { get; private set; }
 
-		public List<Assembly> Assemblies { get; } = new List<Assembly>();
+		internal List<Assembly> Assemblies { get; } = new List<Assembly>();
 
 		public static void EnableFormSkins()
 		{
