@@ -16,16 +16,11 @@ namespace AvrFirmwareUploader.Tests
   /// </summary>
   internal static class App
   {
-    public static string DataPath;
-
+    /// <summary>Starts as a new process on a new machine would: no configuration loaded, an empty local data folder.</summary>
     public static void UseNewDataFolder()
     {
-      UseDataFolder(Path.Combine(Path.GetTempPath(), "avrfu-test-" + Guid.NewGuid().ToString("N")));
-    }
-
-    public static void UseDataFolder(string path)
-    {
-      DataPath = path;
+      string path = Path.Combine(Path.GetTempPath(), "avrfu-test-" + Guid.NewGuid().ToString("N"));
+      Program.ProgramConfiguration = new ProgramConfiguration();
       Program.LocalAppDataPath = path;
       Program.ProgramConfigurationFile = Path.Combine(path, "Program.config");
       Program.PersistenceDirectoryPath = Path.Combine(path, "Persistence");
