@@ -52,7 +52,7 @@ namespace AvrFirmwareUploader.Tests
           form.Close();
         };
         Application.Idle += idle;
-        typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+        Main();
         Application.Idle -= idle;
         if (shown)
         {
@@ -64,6 +64,12 @@ namespace AvrFirmwareUploader.Tests
       {
         throw new Exception(error.Message, error);
       }
+    }
+
+    /// <summary>Program.Main, which is private.</summary>
+    public static void Main()
+    {
+      typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
     }
 
     public static void OnUiThread(Action action)

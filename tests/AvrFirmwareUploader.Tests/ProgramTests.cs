@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -74,7 +73,7 @@ namespace AvrFirmwareUploader.Tests
       App.OnUiThread(() =>
       {
         Application.Idle += (sender, e) => seen = seen ?? Application.OpenForms.Cast<Form>().Select(x => x.Text + ": " + x.Controls[0].Controls[0].Text).FirstOrDefault();
-        typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+        App.Main();
       });
       heldElsewhere.ReleaseMutex();
 
