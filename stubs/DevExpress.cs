@@ -460,7 +460,7 @@ namespace DevExpress.XtraEditors
 
 	/// <summary>
 	/// A drop-down list whose choice (SelectedItem, Text) outlives clearing and refilling its items;
-	/// setting Text to anything that is not an item's text clears the choice without raising SelectedIndexChanged.
+	/// setting Text to anything that is not an item's text clears the choice and raises SelectedIndexChanged.
 	/// </summary>
 	public class ComboBoxEdit : ComboBox
 	{
@@ -503,6 +503,9 @@ namespace DevExpress.XtraEditors
 			if (this.SelectedIndex >= 0)
 			{
 				this.choice = base.SelectedItem;
+			}
+			if (this.SelectedIndex >= 0 || this.choice == null)
+			{
 				base.OnSelectedIndexChanged(e);
 			}
 		}

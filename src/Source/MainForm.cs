@@ -83,7 +83,14 @@ namespace AvrFirmwareUploader
             {
               string filePath = GetProgrammerFilePath(selectedBoard);
               string args = GetBoardCommandArguments(selectedBoard, port, FirmwareButtonEdit.Text);
-              ResultsMemoEdit.MaskBox.AppendText(ExecCommand(filePath, args));
+              try
+              {
+                ResultsMemoEdit.MaskBox.AppendText(ExecCommand(filePath, args));
+              }
+              catch (Exception ex)
+              {
+                ResultsMemoEdit.MaskBox.AppendText(ex.Message);
+              }
             }
           }
           UsbDeviceNotifier.OnDeviceNotify += OnDeviceNotifyEvent;
@@ -113,7 +120,7 @@ namespace AvrFirmwareUploader
 
     private void SerialPortComboBox_SelectedIndexChanged(object sender, EventArgs e)
     {
-      this.selectedPort = SerialPortComboBox.SelectedItem.ToString();
+      this.selectedPort = SerialPortComboBox.SelectedItem?.ToString() ?? "";
       UpdateConnectionControls();
     }
 
@@ -340,7 +347,7 @@ namespace AvrFirmwareUploader
 
       if (process.ExitCode != 0)
       {
-        throw new Exception("Command " + startInfo.FileName + " returned exit code " + process.ExitCode);
+        throw new Exception(output + "Command " + startInfo.FileName + " returned exit code " + process.ExitCode);
       }
 
       return output.ToString();

@@ -51,13 +51,24 @@ namespace AvrFirmwareUploader.Tests
     }
 
     [Fact]
-    public void MissingImageMakesTheProgrammerFail()
+    public void FailingOrUnknownProgrammerIsShownAndPortsAreStillWatched()
     {
       App.Run(form =>
       {
+        var update = App.Find<SimpleButton>(form, "UpdateButton");
+        var results = App.Find<MemoEdit>(form, "ResultsMemoEdit");
         Choose(form, "Arduino Uno", this.image + ".missing");
-        var error = Assert.ThrowsAny<Exception>(() => App.Find<SimpleButton>(form, "UpdateButton").PerformClick());
-        Assert.Contains("avrdude.exe returned exit code 1", error.Message);
+
+        update.PerformClick();
+        Assert.Contains("avrdude: can't open input file " + this.image + ".missing", results.Text);
+        Assert.Contains("avrdude.exe returned exit code 1", results.Text);
+
+        Program.ProgramConfiguration.Boards.Single(x => x.Name == "Arduino Uno").Tool = "unknown";
+        update.PerformClick();
+        Assert.Contains("file name", results.Text);
+
+        App.MakePort(BootLoaderPort);
+        Assert.True(App.PumpUntil(() => BootLoaderPort.Equals(App.Find<ComboBoxEdit>(form, "SerialPortComboBox").SelectedItem)));
       });
     }
 

@@ -20,6 +20,7 @@ namespace AvrFirmwareUploader
 
 	using Directory = Alphaleonis.Win32.Filesystem.Directory;
 	using File = Alphaleonis.Win32.Filesystem.File;
+	using Path = System.IO.Path;
 
 	internal static class Program
 	{
