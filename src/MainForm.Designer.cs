@@ -228,7 +228,7 @@ namespace AvrFirmwareUploader
       superToolTip6.Items.Add(toolTipItem6);
       this.BoardTypeLookUpEdit.SuperTip = superToolTip6;
       this.BoardTypeLookUpEdit.TabIndex = 17;
-      this.BoardTypeLookUpEdit.EditValueChanged += new System.EventHandler(this.ChipTypeLookUpEdit_EditValueChanged);
+      this.BoardTypeLookUpEdit.EditValueChanged += new System.EventHandler(this.BoardTypeLookUpEdit_EditValueChanged);
       // 
       // layoutControlGroup1
       // 

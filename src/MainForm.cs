@@ -52,7 +52,7 @@ namespace AvrFirmwareUploader
       UsbDeviceNotifier.OnDeviceNotify += OnDeviceNotifyEvent;
 
       RefreshPortList();
-      SetupChipTypeLookUpEdit();
+      SetupBoardTypeLookUpEdit();
       UpdatePortComboBox();
       UpdateConnectionControls();
     }
@@ -103,7 +103,7 @@ namespace AvrFirmwareUploader
       UpdateConnectionControls();
     }
 
-    private void ChipTypeLookUpEdit_EditValueChanged(object sender, EventArgs e)
+    private void BoardTypeLookUpEdit_EditValueChanged(object sender, EventArgs e)
     {
       FirmwareButtonEdit.Text = "";
       if (!string.IsNullOrEmpty(BoardTypeLookUpEdit.Text))
@@ -254,7 +254,7 @@ namespace AvrFirmwareUploader
       }
     }
 
-    private void SetupChipTypeLookUpEdit()
+    private void SetupBoardTypeLookUpEdit()
     {
       BoardTypeLookUpEdit.Properties.Columns.Add(new LookUpColumnInfo("Name"));
       var displayList = Program.ProgramConfiguration.Boards;
