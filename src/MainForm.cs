@@ -126,9 +126,6 @@ namespace AvrFirmwareUploader
 
     private void FirmwareButtonEdit_ButtonClick(object sender, ButtonPressedEventArgs e)
     {
-      var firmwareButtonEdit = (ButtonEdit)sender;
-      var button = e.Button;
-
       var selectedBoard = (Board)BoardTypeLookUpEdit.EditValue;
 
       string filter = "|All Files (*.*)|*.*";
@@ -257,8 +254,7 @@ namespace AvrFirmwareUploader
     private void SetupBoardTypeLookUpEdit()
     {
       BoardTypeLookUpEdit.Properties.Columns.Add(new LookUpColumnInfo("Name"));
-      var displayList = Program.ProgramConfiguration.Boards;
-      BoardTypeLookUpEdit.Properties.DataSource = displayList;
+      BoardTypeLookUpEdit.Properties.DataSource = Program.ProgramConfiguration.Boards;
       BoardTypeLookUpEdit.Properties.DisplayMember = "Name";
       BoardTypeLookUpEdit.Properties.ShowHeader = false;
 

@@ -28,7 +28,6 @@ namespace AvrFirmwareUploader
 		{
 			try
 			{
-				Type type = ObjectToSerialize.GetType();
 				XmlSerializer serializer = new XmlSerializer(ObjectToSerialize.GetType());
 				if (UseEncryption)
 				{
@@ -38,9 +37,7 @@ namespace AvrFirmwareUploader
 						serializer.Serialize(encryptedWriter, ObjectToSerialize);
 						encryptedWriter.Close();
 
-						byte[] encrypted;
-
-						encrypted = Crypto.Encrypt(encryptedStream.ToArray(), "ENCRYPTION_KEY_PLACEHOLDER");
+						byte[] encrypted = Crypto.Encrypt(encryptedStream.ToArray(), "ENCRYPTION_KEY_PLACEHOLDER");
 						using (FileStream outStream = new FileStream(FilePath, FileMode.Create, FileAccess.Write))
 						{
 							outStream.Write(encrypted, 0, encrypted.Length);
@@ -150,7 +147,7 @@ namespace AvrFirmwareUploader
 				messageBoxArgs.Buttons = new System.Windows.Forms.DialogResult[] { DialogResult.OK };
 				messageBoxArgs.AutoCloseOptions.Delay = 5000;
 				messageBoxArgs.AutoCloseOptions.ShowTimerOnDefaultButton = true;
-				XtraMessageBox.Show(messageBoxArgs).ToString();
+				XtraMessageBox.Show(messageBoxArgs);
 			}
 		}
 
