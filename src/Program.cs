@@ -179,8 +179,8 @@ namespace AvrFirmwareUploader
 			PropertyInfo typeProperty = ProgramConfiguration.GetType().GetProperties().FirstOrDefault(x => x.Name == propertyName);
 			if (typeProperty != null)
 			{
-				object oldButtonSelected = typeProperty.GetValue(ProgramConfiguration);
-				typeProperty.SetValue(newProgramConfiguration, oldButtonSelected);
+				object oldValue = typeProperty.GetValue(ProgramConfiguration);
+				typeProperty.SetValue(newProgramConfiguration, oldValue);
 			}
 		}
 
