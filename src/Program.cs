@@ -141,10 +141,10 @@ namespace AvrFirmwareUploader
 			}
 			else
 			{
-				XtraMessageBoxArgs messageBoxArgs = new DevExpress.XtraEditors.XtraMessageBoxArgs(null, null, null, null, null, (System.Drawing.Icon)null, 0, DevExpress.Utils.DefaultBoolean.Default, default(DevExpress.XtraEditors.MessageBeepSound));
+				XtraMessageBoxArgs messageBoxArgs = new XtraMessageBoxArgs(null, null, null, null, null, (System.Drawing.Icon)null, 0, DefaultBoolean.Default, default(MessageBeepSound));
 				messageBoxArgs.Caption = "Oops...";
 				messageBoxArgs.Text = "Only one instance of the application can be run. Switch to the running application.";
-				messageBoxArgs.Buttons = new System.Windows.Forms.DialogResult[] { DialogResult.OK };
+				messageBoxArgs.Buttons = new DialogResult[] { DialogResult.OK };
 				messageBoxArgs.AutoCloseOptions.Delay = 5000;
 				messageBoxArgs.AutoCloseOptions.ShowTimerOnDefaultButton = true;
 				XtraMessageBox.Show(messageBoxArgs);
