@@ -9,7 +9,7 @@ namespace AvrFirmwareUploader
 		{
 			if (!this.IsOpen)
 			{
-					base.Open();
+				base.Open();
 				GC.SuppressFinalize(this.BaseStream);
 			}
 		}
