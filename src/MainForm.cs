@@ -18,7 +18,7 @@ using System.Linq;
 namespace AvrFirmwareUploader
 {
   public partial class MainForm : XtraForm
-  {			
+  {
     private SafeSerialPort serialPort;
     private bool isConnected;
 
@@ -63,9 +63,9 @@ namespace AvrFirmwareUploader
       aboutForm.ShowDialog();
     }
 
-		private void UpdateButton_Click(object sender, EventArgs e)
-		{
-			ResultsMemoEdit.Text = "";
+    private void UpdateButton_Click(object sender, EventArgs e)
+    {
+      ResultsMemoEdit.Text = "";
 
       if (BoardTypeLookUpEdit.EditValue != null)
       {
